@@ -30,7 +30,7 @@ namespace AppSelDlg.Model
 
         public class UWP_Win8_1ManifestSchema
         {
-            public static readonly String Win8_1_DefaultXMLNamesspace = "http://schemas.microsoft.com/appx/2013/manifest";
+            public static readonly String Win8_1_DefaultXMLNamespace = "http://schemas.microsoft.com/appx/2013/manifest";
         }
 
         public class UWP_Win10ManifestSchema

@@ -25,7 +25,7 @@ namespace AppSelDlg.View
             {
                 String[] parts = Path.GetFileName(folder).Split('_');
                 XDocument document = XDocument.Load(Path.Combine(folder, UAPAppManifestFileName));
-                foreach (XElement element in new[] { UAPDefaultXMLNamespace, Win8_1_DefaultXMLNamesspace, Win8_DefaultXMLNamespace }
+                foreach (XElement element in new[] { UAPDefaultXMLNamespace, Win8_1_DefaultXMLNamespace, Win8_DefaultXMLNamespace }
                     .SelectMany(ns => document.Descendants(XName.Get(UAPVisualElementsNode, ns)))
                     .Where(e => (String)e.Attribute(UAPAppListEntryKey) != UAPAppListEntryNoneValue))
                 {
